@@ -23,8 +23,6 @@ namespace UDPGönder
                 UdpClient UDPGonderici = new UdpClient(Environment.GetEnvironmentVariable("UDPSEND_ADRES") ?? "255.255.255.255", 420);
                 IPEndPoint gelen_adres = new IPEndPoint(IPAddress.Parse("255.255.255.255"), 8001);
                 UDPGonderici.Send(send_buffer, send_buffer.Length);
-                IPEndPoint gidenenUc = new IPEndPoint(IPAddress.Any, 0);
-                string VeriStr = String.Empty;
                 UDPGonderici.Close();
             }
             else
